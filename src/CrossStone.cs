@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class CrossStone : ObstacleBase
+{
+    public override void GetItem()
+    {
+        if(GameData.Instance.CurPlayerState == PlayerState.Roll)
+            return;
+        base.GetItem();
+    }
+}
