@@ -56,7 +56,7 @@ public class SkillItem : MonoBehaviour {
 		SkillDesc.text = SkillData.Instance.GetSkillDesc(realId);
 		CostType.SetSprite(SkillData.Instance.GetUpgradeTypeIcon(realId));
 		SkillIconName.text = SkillData.Instance.GetSkillName(realId);
-		int currentSkillTime = SkillData.Instance.GetDuration(realId)+skillLevel*SkillData.Instance.GetAddValue(realId);
+		int currentSkillTime = (int)(SkillData.Instance.GetDuration(realId)+skillLevel*SkillData.Instance.GetAddValue(realId));
 		SkillTime.text = currentSkillTime.ToString();
 		if(skillLevel>0){
 			MonoSingletonBase<AchievementCheckManage>.Instance.Check(AchievementType.Meiri_UpgradeSkillCount,1);
