@@ -68,7 +68,6 @@ public class GameData : MonoSingletonBase<GameData>
         IsDead = false;
         IsReplay = false;
         IsWuJingMode = PlayerData.Instance.GetGameMode().CompareTo("WuJin") == 0;
-        CurPlayerState = PlayerState.Null;
         CollectJewel = 0;
         CollectCoin = 0;
         CoinMultiple = 1;
