@@ -8,11 +8,6 @@ public abstract class ObstacleBase : ItemBase
         gameObject.SetActive(true);
     }
 
-    public void HideObj()
-    {
-        gameObject.SetActive(false);
-    }
-
     public override void GetItem()
     {
         GameData.Instance.IsDead = true;
