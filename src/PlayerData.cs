@@ -44,6 +44,12 @@ public class PlayerData : SingletonBase<PlayerData>
         PlayerPrefs.SetString("RankRewardDate", day);
     }
 
+    //首次礼包未领取时为true
+    public bool GetFirstGift()
+    {
+        return PlayerPrefs.GetInt("FirstGift", 1) == 1;
+    }
+
     public void SetFirstGift(bool isFirstGift)
     {
         PlayerPrefs.SetInt("FirstGift", isFirstGift ? 1 : 0);

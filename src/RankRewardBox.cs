@@ -55,7 +55,7 @@ public class RankRewardBox : UIBoxBase
         {
             return;
         }
-        // Show runs before the reward, so its own fixed grant is added on every call as well.
+        // Show runs before the reward; its first-gift grant is added once, while the first gift is still due.
         Show();
         if (index == 0)
         {
@@ -107,11 +107,14 @@ public class RankRewardBox : UIBoxBase
         BlackBGControl.Instance.ShowBlackBG(59,playTime,0.5f,EventLayer.SecondDialog);
         UIController.Instance.Show(UIBoxType.FirstGiftBox);
 
-        SingletonBase<PlayerData>.Instance.AddItemNum(PlayerData.ItemType.Magnet, 3);
-        SingletonBase<PlayerData>.Instance.AddItemNum(PlayerData.ItemType.ProtectShield, 2);
-        SingletonBase<PlayerData>.Instance.AddItemNum(PlayerData.ItemType.MustKill, 1);
-        SingletonBase<PlayerData>.Instance.AddItemNum(PlayerData.ItemType.Jewel, 88);
-        SingletonBase<PlayerData>.Instance.SetFirstGift(false);
+        if (SingletonBase<PlayerData>.Instance.GetFirstGift())
+        {
+            SingletonBase<PlayerData>.Instance.AddItemNum(PlayerData.ItemType.Magnet, 3);
+            SingletonBase<PlayerData>.Instance.AddItemNum(PlayerData.ItemType.ProtectShield, 2);
+            SingletonBase<PlayerData>.Instance.AddItemNum(PlayerData.ItemType.MustKill, 1);
+            SingletonBase<PlayerData>.Instance.AddItemNum(PlayerData.ItemType.Jewel, 88);
+            SingletonBase<PlayerData>.Instance.SetFirstGift(false);
+        }
     }
     public override void Hide()
     {

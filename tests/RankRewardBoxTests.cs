@@ -43,6 +43,9 @@ public class RankRewardBoxTests : SceneTest
         Assert.DoesNotContain(UIBoxType.FirstGiftBox, UIController.Instance.ShowBoxList);
         Assert.Equal((59, false, EventLayer.UI), Dimmer);
         Assert.True(box.isSignin);
+
+        box.show(0);
+        Assert.Equal((23, 88), (ItemNum(Item.Magnet), ItemNum(Item.Jewel)));
     }
 
     [Fact]
