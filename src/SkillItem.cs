@@ -19,6 +19,8 @@ public class SkillItem : MonoBehaviour {
 	private int UpgradeTypeCount;
 	
 	public void Init(int skillId){
+		// UpgradeSkill re-runs Init with the next packed id; only then has a level been gained.
+		bool isUpgrade = skillId == SkillId+1;
 		SkillId = skillId;
 		// The id packs base and level as base*100+level, so 305 gives level 5 and base id 300.
 		skillLevel = SkillId%100;
@@ -58,7 +60,7 @@ public class SkillItem : MonoBehaviour {
 		SkillIconName.text = SkillData.Instance.GetSkillName(realId);
 		int currentSkillTime = (int)(SkillData.Instance.GetDuration(realId)+skillLevel*SkillData.Instance.GetAddValue(realId));
 		SkillTime.text = currentSkillTime.ToString();
-		if(skillLevel>0){
+		if(isUpgrade){
 			MonoSingletonBase<AchievementCheckManage>.Instance.Check(AchievementType.Meiri_UpgradeSkillCount,1);
 			AchievementBox.Instance.Refresh();
 		}

@@ -44,7 +44,7 @@ public class SkillItemTests : SceneTest
         Assert.Equal("60", item.CostCount.text);
         Assert.Equal(("skill_sword", "icon_jewel"), (item.SkillIcon.spriteName, item.CostType.spriteName));
         Assert.Equal(("无敌辟邪剑", "冲破一切障碍", "5"), (item.SkillIconName.text, item.SkillDesc.text, item.SkillTime.text));
-        Assert.Equal("Meiri_UpgradeSkillCount 1", AchievementBox.Instance.ProgressText.text);
+        Assert.Empty(AchievementCheckManage.Instance.Progress);
 
         PlayerData.Instance.SetItemNum(Item.Jewel, 100);
         item.gameObject.SendMessage("UpgradeBtBtOnClick");
@@ -53,6 +53,7 @@ public class SkillItemTests : SceneTest
         Assert.Equal(306, PlayerPrefs.GetInt("SkillState3"));
         Assert.Contains("Android TDOnPurchase", Output.ToString());
         Assert.Equal((6, "70"), (Stars, item.CostCount.text));
+        Assert.Equal("Meiri_UpgradeSkillCount 1", AchievementBox.Instance.ProgressText.text);
     }
 
     [Fact]
