@@ -17,6 +17,11 @@ public class RunDistance : MonoBehaviour
         TargetIndex = 0;
     }
 
+    void OnDisable()
+    {
+        GameData.Instance.RunDistanceEvent -= RunDistanceChange;
+    }
+
     private int GetTargetDistance()
     {
         // Index 0 to 2 use the table; after that the step is 2000 m, e.g. index 3 gives 4000 and

@@ -48,6 +48,10 @@ public class RunTests : SceneTest
         Assert.Equal(("2000m", 24f), (text.text, data.runSpeed));
         Frame(90);
         Assert.Equal("4000m", text.text);
+
+        text.gameObject.SetActive(false);
+        Frame(90);
+        Assert.Equal("4000m", text.text);
     }
 
     [Fact]
