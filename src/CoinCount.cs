@@ -8,13 +8,17 @@ public class CoinCount : MonoBehaviour {
 
     tk2dTextMesh CoinCountText;
     /// <summary>
-    /// Both events are subscribed on every enable and never removed here, so repeated enables add
-    /// duplicate handlers.
+    /// Both events are subscribed on enable and removed on disable.
     /// </summary>
     void OnEnable() {
         MonoSingletonBase<GameData>.Instance.CollectCoinEvent += CoinCountChange;//收集金币
         MonoSingletonBase<GameData>.Instance.CoinMultipleEvent += CoinMultiChange;//金币倍数
         CoinCountText = GetComponent<tk2dTextMesh>();
+    }
+
+    void OnDisable() {
+        MonoSingletonBase<GameData>.Instance.CollectCoinEvent -= CoinCountChange;
+        MonoSingletonBase<GameData>.Instance.CoinMultipleEvent -= CoinMultiChange;
     }
 
     void CoinCountChange(float coinNum) {

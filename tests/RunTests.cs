@@ -20,6 +20,10 @@ public class RunTests : SceneTest
 
         GameData.Instance.CoinMultiple = 1;
         Assert.False(coinCount.coinMultiText.gameObject.activeSelf);
+
+        counter.SetActive(false);
+        GameData.Instance.CollectCoin = 20;
+        Assert.Equal("12", text.text);
     }
 
     static void Frame(float deltaTime)
