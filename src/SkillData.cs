@@ -32,8 +32,9 @@ public class SkillData : IData
 	}
 	public float GetDuration(int id)
 	{
-		// float.Parse uses the current culture and throws on an empty or non-numeric cell.
-		return float.Parse(GetProperty("Duration", id));
+		// The table writes decimals with a point whatever the device's locale; an empty or
+		// non-numeric cell throws.
+		return float.Parse(GetProperty("Duration", id), System.Globalization.CultureInfo.InvariantCulture);
 	}
 	public string GetUpgradeType(int id)
 	{
@@ -56,6 +57,6 @@ public class SkillData : IData
 	public float GetAddValue(int id)
 	{
 		// Same parsing rule as Duration: the cell must hold a number.
-		return float.Parse(GetProperty("AddValue", id));
+		return float.Parse(GetProperty("AddValue", id), System.Globalization.CultureInfo.InvariantCulture);
 	}
 };

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -54,6 +55,17 @@ public class SkillItemTests : SceneTest
         Assert.Contains("Android TDOnPurchase", Output.ToString());
         Assert.Equal((6, "70"), (Stars, item.CostCount.text));
         Assert.Equal("Meiri_UpgradeSkillCount 1", AchievementBox.Instance.ProgressText.text);
+    }
+
+    [Fact]
+    public void TimeUnderACommaDecimalLocale()
+    {
+        CultureInfo culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+        try { item.Init(305); }
+        finally { CultureInfo.CurrentCulture = culture; }
+
+        Assert.Equal("5", item.SkillTime.text);
     }
 
     [Fact]
