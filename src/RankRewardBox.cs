@@ -4,7 +4,7 @@ using UnityEngine;
 
 /// <summary>
 /// Popup for the daily ranking reward; claiming grants items or gems and stores the current
-/// day-of-year as the claim date.
+/// year and day-of-year as the claim date.
 /// </summary>
 public class RankRewardBox : UIBoxBase
 {
@@ -29,9 +29,8 @@ public class RankRewardBox : UIBoxBase
     public override void Init()
     {
         Instance = this;
-        // Comparison is by day-of-year only, so the same day number in a different year also
-        // counts as already claimed.
-        string isday = System.DateTime.Now.DayOfYear.ToString();
+        // Comparison is by year and day-of-year, so only a claim made today counts.
+        string isday = System.DateTime.Now.Year + "-" + System.DateTime.Now.DayOfYear;
         string day = SingletonBase<PlayerData>.Instance.GetRankRewardDate();
         if (isday.Equals(day))
         {
@@ -71,7 +70,7 @@ public class RankRewardBox : UIBoxBase
             ItemNode.gameObject.SetActive(false);
             DiamondNode.gameObject.SetActive(true);
         }
-        string who = System.DateTime.Now.DayOfYear.ToString();
+        string who = System.DateTime.Now.Year + "-" + System.DateTime.Now.DayOfYear;
         SingletonBase<PlayerData>.Instance.SetRankRewardDate(who);
     }
     public override void Show()

@@ -6,7 +6,7 @@ using Item = PlayerData.ItemType;
 public class RankRewardBoxTests : SceneTest
 {
     readonly RankRewardBox box;
-    static string Today => DateTime.Now.DayOfYear.ToString();
+    static string Today => DateTime.Now.Year + "-" + DateTime.Now.DayOfYear;
 
     public RankRewardBoxTests()
     {
