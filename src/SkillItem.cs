@@ -37,7 +37,7 @@ public class SkillItem : MonoBehaviour {
 		}
 		// At level 10 the button, the cost icon and the cost count are hidden, and the full-level
 		// marker is shown instead.
-		if(skillLevel >= 10){			
+		if(skillLevel >= MaxSkillLevel){			
 			UpgradeBt.enabled = false;
 			UpgradeBt.gameObject.SetActive(false);
 			ManJiTran.gameObject.SetActive(true);
@@ -79,7 +79,7 @@ public class SkillItem : MonoBehaviour {
 			// Re-running Init refreshes the display and updates skillLevel, which the full-level
 			// check below depends on.
 			Init(SkillId+1);
-			if(skillLevel == 10){
+			if(skillLevel == MaxSkillLevel){
 				int num = SingletonBase<PlayerData>.Instance.GetSkillManJiCount();
 				SingletonBase<PlayerData>.Instance.SetSkillManJiCount(num+1);
 				MonoSingletonBase<NewAchievementCheckManager>.Instance.Check(NewAchievementType.Have_FullSkill ,num + 1);
