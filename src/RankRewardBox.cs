@@ -30,9 +30,9 @@ public class RankRewardBox : UIBoxBase
     {
         Instance = this;
         // Comparison is by year and day-of-year, so only a claim made today counts.
-        string isday = System.DateTime.Now.Year + "-" + System.DateTime.Now.DayOfYear;
+        string today = System.DateTime.Now.Year + "-" + System.DateTime.Now.DayOfYear;
         string day = SingletonBase<PlayerData>.Instance.GetRankRewardDate();
-        if (isday.Equals(day))
+        if (today.Equals(day))
         {
             Debug.Log(isSignin + "true");
             isSignin = true;
@@ -70,8 +70,7 @@ public class RankRewardBox : UIBoxBase
             ItemNode.gameObject.SetActive(false);
             DiamondNode.gameObject.SetActive(true);
         }
-        string who = System.DateTime.Now.Year + "-" + System.DateTime.Now.DayOfYear;
-        SingletonBase<PlayerData>.Instance.SetRankRewardDate(who);
+        SingletonBase<PlayerData>.Instance.SetRankRewardDate(System.DateTime.Now.Year + "-" + System.DateTime.Now.DayOfYear);
     }
     public override void Show()
     {
