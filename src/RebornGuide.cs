@@ -6,7 +6,7 @@ public class RebornGuide : MonoBehaviour
     public static RebornGuide Instance;
     public GameObject RebornBtn;
     public Transform Hand;
-    Sequence myQuence;
+    Sequence handSequence;
     Vector3 orgHandPosition;
 
     public void Init()
@@ -30,9 +30,9 @@ public class RebornGuide : MonoBehaviour
 
         // Each show builds a new sequence from the restored start, so the hand yoyos between its
         // original spot and this point, 0.5 s per leg, for 300 loops.
-        myQuence = new Sequence(new SequenceParms().Loops(300, LoopType.Yoyo));
-        myQuence.Append(HOTween.To(Hand, 0.5f, new TweenParms().Prop("localPosition", new Vector3(35, -133, 0))));
-        myQuence.Play();
+        handSequence = new Sequence(new SequenceParms().Loops(300, LoopType.Yoyo));
+        handSequence.Append(HOTween.To(Hand, 0.5f, new TweenParms().Prop("localPosition", new Vector3(35, -133, 0))));
+        handSequence.Play();
     }
 
     void RebornOnClick()
@@ -42,7 +42,7 @@ public class RebornGuide : MonoBehaviour
         AudioManger.Instance.PlaySound(AudioManger.SoundName.ButtonClick);
         PlayerData.Instance.SetShowRebornGuide(false);
         // Stop the looping tween before hiding.
-        HOTween.Kill(myQuence);
+        HOTween.Kill(handSequence);
         gameObject.SetActive(false);
         RebornBox.Instance.RebornAnim();
     }
