@@ -24,7 +24,7 @@ public class StrengthItem : MonoBehaviour {
 		
 		tmStrengthAdd.text = "X" + strengthAdd;
 		// Cost shows as a bare number, stamina with an "X" prefix.
-		tmCost.text = cost + string.Empty;
+		tmCost.text = cost.ToString();
 		
 	}
 	
