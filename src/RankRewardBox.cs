@@ -30,7 +30,7 @@ public class RankRewardBox : UIBoxBase
     {
         Instance = this;
         // Comparison is by year and day-of-year, so only a claim made today counts.
-        string today = System.DateTime.Now.Year + "-" + System.DateTime.Now.DayOfYear;
+        string today = Today();
         string day = SingletonBase<PlayerData>.Instance.GetRankRewardDate();
         if (today.Equals(day))
         {
@@ -70,7 +70,7 @@ public class RankRewardBox : UIBoxBase
             ItemNode.gameObject.SetActive(false);
             DiamondNode.gameObject.SetActive(true);
         }
-        SingletonBase<PlayerData>.Instance.SetRankRewardDate(System.DateTime.Now.Year + "-" + System.DateTime.Now.DayOfYear);
+        SingletonBase<PlayerData>.Instance.SetRankRewardDate(Today());
     }
     public override void Show()
     {
@@ -140,6 +140,13 @@ public class RankRewardBox : UIBoxBase
     public override void Back()
     {
         Hide();
+    }
+
+    //领取日期：年-年内天数
+    private static string Today()
+    {
+        DateTime now = DateTime.Now;
+        return now.Year + "-" + now.DayOfYear;
     }
 
     private void HideCall()
